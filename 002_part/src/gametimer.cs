@@ -66,8 +66,8 @@ public class gametimer : MonoBehaviour {
 			timerlabel.text = ore + ":" + minuti + ":" + secondi;
 			if(timer >= timerMax)
 			{
-				// The clock returns to 0 at the limit, so GetTimermillisec then reports 0.
-				timer = 0;
+				// The clock stays at the limit, so GetTimermillisec agrees with the label.
+				timer = timerMax;
 				timerEnd = true;
 				timerActive = false;
 			}

@@ -94,8 +94,8 @@ public class gestorechecker : MonoBehaviour {
 		{
 			if(!setted[index])
 			{
-				if(targets[counter] != null) targets[counter].SetActive(true);
-				setted[counter] = true;
+				if(targets[index] != null) targets[index].SetActive(true);
+				setted[index] = true;
 			}
 			
 			facceon[index].SetActive(true);

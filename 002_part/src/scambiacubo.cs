@@ -27,10 +27,10 @@ public class scambiacubo : MonoBehaviour {
 		int nVolte = Random.Range(20,50);
 		for(int i = 0;i < nVolte; i++)
 		{
-			// The max is excluded, so indices run from 0 to Length-2; both may match, leaving the
+			// The max is excluded, so indices run from 0 to Length-1; both may match, leaving the
 			// pieces in place.
-			int indexe = Random.Range(0,angoli.Length-1);
-			int indexn = Random.Range(0,angoli.Length-1);
+			int indexe = Random.Range(0,angoli.Length);
+			int indexn = Random.Range(0,angoli.Length);
 			// Temp holds the first piece's pose while the two pieces trade places.
 			temp.transform.position = angoli[indexe].transform.position;
 			temp.transform.rotation = angoli[indexe].transform.localRotation;
@@ -39,8 +39,8 @@ public class scambiacubo : MonoBehaviour {
 			angoli[indexn].transform.position = temp.transform.position;
 			angoli[indexn].transform.rotation = temp.transform.localRotation;
 			
-			indexe = Random.Range(0,centri.Length-1);
-			indexn = Random.Range(0,centri.Length-1);
+			indexe = Random.Range(0,centri.Length);
+			indexn = Random.Range(0,centri.Length);
 			temp.transform.position = centri[indexe].transform.position;
 			temp.transform.rotation = centri[indexe].transform.localRotation;
 			centri[indexe].transform.position = centri[indexn].transform.position;
