@@ -137,6 +137,24 @@ public class GameTests
 		Play("wait 0.2");
 		foreach (var c in new[] { "bianco", "giallo", "arancio", "rosso", "blu", "verde" })
 			Assert.True(On("on" + c) && !On("off" + c) && On("target" + c), c);
+		// A checker switched off holds no piece: its face shows off until it sees its piece again.
+		Host.Find("checkerbianco0").SetActive(false);
+		Play("wait 0.05");
+		Assert.True(On("offbianco") && !On("onbianco"));
+		Host.Find("checkerbianco0").SetActive(true);
+		Play("wait 0.05");
+		Assert.True(On("onbianco"));
+		// Checkers switched off and on see the pieces anew: the cube turned up brings nine pieces of
+		// another colour under them, and turned back its own.
+		foreach (var turn in new[] { "ButtonUp", "ButtonDown" })
+		{
+			Play($"send {turn} OnClick", "wait 0.5");
+			Host.Find("gestorebianco").SetActive(false);
+			Play("wait 0.02");
+			Host.Find("gestorebianco").SetActive(true);
+			Play("wait 0.1");
+			Assert.Equal(turn == "ButtonUp", On("offbianco"));
+		}
 	}
 
 	[Fact]

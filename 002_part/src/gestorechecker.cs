@@ -27,14 +27,14 @@ public class gestorechecker : MonoBehaviour {
 	}
 	public void checkfacce()
 	{
-		// Inactive children are included, so hidden checker objects also add their first cubi
-		// entry.
+		// Inactive children are included; a checker holding no piece (OnDisable empties it) adds
+		// null, which matches no colour, so the face shows off.
 		Component[] thisfaccestr = GetComponentsInChildren(typeof(Transform),true);
 		foreach(Transform go in thisfaccestr)
 		{
 			if(go.gameObject.tag == "checker")
 			{
-				checkedvalues.Add(go.gameObject.GetComponent<CercaFacce>().cubi[0]);
+				checkedvalues.Add(go.gameObject.GetComponent<CercaFacce>().cubi.FirstOrDefault());
 			}
 		}
 		// Index picks the colour set on gw to subtract, from bianco at 0 to verde at 5; each
@@ -106,6 +106,8 @@ public class gestorechecker : MonoBehaviour {
 			facceon[index].SetActive(false);
 			facceoff[index].SetActive(true);
 		}
+		// Emptied for the next check, so pieces that did not match are not counted again.
+		checkedvalues.Clear();
 	}
 
 }
