@@ -19,9 +19,8 @@ public class makerndsound : MonoBehaviour {
 
 	public void EmitRndSound()
 	{
-		int cliplenght = clips.Length;
 		// The integer overload excludes the max, so any index from 0 to Length-1 can be picked.
-		int rnd = Random.Range(0,cliplenght);
+		int rnd = Random.Range(0,clips.Length);
 		GetComponent<AudioSource>().clip = clips[rnd];
 		GetComponent<AudioSource>().Play();
 	}
