@@ -29,12 +29,11 @@ public class gestorechecker : MonoBehaviour {
 	{
 		// Inactive children are included; a checker holding no piece (OnDisable empties it) adds
 		// null, which matches no colour, so the face shows off.
-		Component[] thisfaccestr = GetComponentsInChildren(typeof(Transform),true);
-		foreach(Transform go in thisfaccestr)
+		foreach(Transform figlio in GetComponentsInChildren(typeof(Transform),true))
 		{
-			if(go.gameObject.tag == "checker")
+			if(figlio.gameObject.tag == "checker")
 			{
-				checkedvalues.Add(go.gameObject.GetComponent<CercaFacce>().cubi.FirstOrDefault());
+				checkedvalues.Add(figlio.gameObject.GetComponent<CercaFacce>().cubi.FirstOrDefault());
 			}
 		}
 		// Index picks the colour set on gw to subtract, from bianco at 0 to verde at 5; each
